@@ -1,0 +1,29 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class BestScoreRefreshUi : MonoBehaviour {
+
+	private Text instructions;
+
+	public string _texte;
+
+	private int bestscore;
+
+	// Use this for initialization
+	void Start () {
+		instructions = GetComponent<Text>();
+
+		if(!PlayerPrefs.HasKey("BestScore")){
+			bestscore=0;
+		}else{
+			bestscore=PlayerPrefs.GetInt("BestScore");
+		}
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		instructions.text = _texte + bestscore;
+	
+	}
+}

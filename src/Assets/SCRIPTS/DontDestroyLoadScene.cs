@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class DontDestroyLoadScene : MonoBehaviour {
+
+	
+	// Use this for initialization
+	void Awake () {
+
+		DontDestroyOnLoad (gameObject);
+	
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.UI;
+
+public class scoreRefresh : MonoBehaviour
+{
+	int score;
+	Text instructions;
+
+		void Start ()
+		{
+				instructions = this.GetComponent<Text> ();
+		}
+		
+		// Update is called once per frame
+		void Update ()
+		{
+				instructions.text = string.Concat (string.Empty, GameObject.Find ("SCRIPTBUTTONS").GetComponent<score> ().progression);
+		}
+}

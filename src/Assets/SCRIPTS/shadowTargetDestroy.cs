@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class shadowTargetDestrpy : MonoBehaviour
+{
+    public GameObject target;
+	void Update () {
+        if(target != null)
+        {
+        if (target.GetComponent<Coin>().visible)
+        {
+            GetComponent<Animator>().Play("shadowApp");
+        }
+        if (target.GetComponent<Coin>().touched)
+        {
+            Destroy(gameObject);
+        }
+    }
+    }
+    }

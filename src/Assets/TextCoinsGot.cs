@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class TextCoinsGot : MonoBehaviour
+{
+  
+	private int coins;
+
+	private Text instructions;
+
+	// Use this for initialization
+
+	void Start()
+	{
+		instructions = GetComponent<Text>();
+	}
+
+	// Update is called once per frame
+
+	void Update()
+	{
+		coins = GameObject.Find ("Player1").GetComponent<AutoMoveRight> ().coinsGot;
+		instructions.text = "+ " + coins;
+	}
+}

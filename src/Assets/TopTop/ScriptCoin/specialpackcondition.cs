@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class specialpackcondition : MonoBehaviour
+{
+    public bool pack100;	
+}
