@@ -1,0 +1,4 @@
+using Xunit;
+
+// The Unity stand-in is static: one test at a time.
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
