@@ -8,7 +8,7 @@ public class Deadzone : MonoBehaviour {
 		
 		if(other.tag=="Player"){
 
-			Application.LoadLevel(Application.levelCount);
+			Application.LoadLevel(Application.loadedLevel);
 
 		}
 

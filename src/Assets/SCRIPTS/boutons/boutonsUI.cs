@@ -498,6 +498,7 @@ public void AIDE ()
 				argent = PlayerPrefs.GetInt ("Cash");
 				argent = argent - 10000;
 			    PlayerPrefs.SetInt ("Cash", argent);
+				GameObject.Find ("Xcashsave").GetComponent<cashsave> ().cash = argent;
 				PlayerPrefs.SetString ("removeads", "achete");
 				GameObject.Find ("prixpub").GetComponent<Image> ().sprite = coche;
 				GameObject.Find ("msgPurchaseMade").GetComponent<Animator>().Play("hardmodeFlyerApp");
@@ -888,6 +889,7 @@ public void AIDE ()
             argent = PlayerPrefs.GetInt("Cash");
             argent = argent + cadeau;
             PlayerPrefs.SetInt("Cash", argent);
+            GameObject.Find("Xcashsave").GetComponent<cashsave>().cash = argent;
             txtGift.text = "+ " + cadeau;
             GameObject.Find("msgGift").GetComponent<Animator>().Play("hardmodeFlyerApp");
         }
