@@ -112,7 +112,7 @@ public static class Scenes
 		cloud2.GetComponent<GenerateRANDOMcloudsSecondPlan> ().clouds = new[] { cloud2 };
 		GameObject cloud3 = Scenery<GenerateRANDOMcloudsThreePlan> ("cloud3");
 		cloud3.GetComponent<GenerateRANDOMcloudsThreePlan> ().clouds = new[] { cloud3 };
-		GameObject[] packs = { Pack ("packS", "platS", 5, false), Pack ("packA", "plat1", 2, false), Pack ("packB", "plat2", 2, true), Pack ("packC", "plat3000/1", 3, true) };
+		GameObject[] packs = { Pack ("packS", "platS", 5, false), Pack ("packA", "plat1", 2, true), Pack ("packB", "plat2", 3, true), Pack ("packC", "plat3000/1", 1, true) };
 		foreach (GameObject pack in packs) {
 			pack.GetComponent<GenerateRANDOMpacks> ().plateforms = packs;
 			pack.GetComponent<GenerateRANDOMpacks> ().packS = new[] { packs[0] };
@@ -237,6 +237,7 @@ public static class Scenes
 	static GameObject Pack (string name, string platformTag, int coins, bool spike)
 	{
 		GameObject pack = Host.Prefab (name);
+		pack.tag = "posPack";
 		pack.AddComponent<SpriteRenderer> ().sprite = new Sprite (name);
 		pack.AddComponent<Collider2D> ();
 		pack.AddComponent<GenerateRANDOMpacks> ();
