@@ -4,10 +4,12 @@ using UnityEngine;
 // Drives the game as the example's input does: the scenes that example/ makes, frames, taps, clicks and contacts.
 static class Game
 {
-	// A new launch: the splash, then GAME's studio splash; LANGUAGE is the chooser's button, or null to leave the chooser open.
-	public static void Launch (string language = "FR")
+	// A new launch with CASH saved from earlier play: the splash, then GAME's studio splash; LANGUAGE is the chooser's
+	// button, or null to leave the chooser open.
+	public static void Launch (string language = "FR", int cash = 0)
 	{
 		Host.Reset ();
+		if (cash > 0) PlayerPrefs.SetInt ("Cash", cash);
 		Scenes.Register ();
 		Host.Start ();
 		Host.Wait (6f);

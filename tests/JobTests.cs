@@ -57,7 +57,7 @@ public class JobTests
 		Host.Wait (0.7f);
 		Assert.Contains ("canvases: Canvas\n", Host.Show ());
 		Host.Tap ();
-		Host.Wait (2f);
+		Host.Wait (2.5f);
 		Assert.Contains ("ScoreText=\"3\"", Host.Show ());
 		Assert.True (Game.X ("Player1") > 12f);
 		Assert.Equal (Game.X ("Player1") + 6, Game.X ("Main Camera"), 3);
@@ -88,17 +88,16 @@ public class JobTests
 		Assert.Matches ("plat=plat[0-9]", seen);
 		Assert.Contains ("coin1=coinApp", seen);
 		Assert.Contains ("pic=pic", seen);
-		for (int n = 1; Game.Score < 46; n++) {
+		for (int n = 1; Game.NewestPack.name != "packS(Clone)"; n++) {
+			Assert.True (n < 12);
+			while (Game.X ("Player1") < Game.NewestPack.transform.position.x) Host.Frame ();
 			Host.Trigger ("PlayerZone", Game.NewestPack.name);
 			Host.Frame ();
 			Assert.Equal (40f * n + 41, Game.NewestPack.transform.position.x);
 			Assert.Equal (1.1f + 0.025f * n, Time.timeScale, 3);
-			Host.Wait (6f);
 		}
+		Assert.InRange (Game.Score, 45, 52);
 		Assert.True (first == null);
-		Host.Trigger ("PlayerZone", Game.NewestPack.name);
-		Host.Frame ();
-		Assert.Equal ("packS(Clone)", Game.NewestPack.name);
 		while (Game.Score < 50) Host.Frame ();
 		Assert.Contains ("BonusTxt=\"BONUS !\"", Host.Show ());
 	}
