@@ -31,7 +31,7 @@ public class RuleTests
 		Assert.Equal (new[] { "etat" }, Etats ("selectionne"));
 		Assert.Equal (new[] { "etat39" }, Etats ("achete"));
 		Assert.Equal ("circleRed", PlayerPrefs.GetString ("skin"));
-		Assert.Equal (1, System.Text.RegularExpressions.Regex.Matches (Host.Show (), "coche=coche").Count);
+		Assert.Single (System.Text.RegularExpressions.Regex.Matches (Host.Show (), "coche=coche"));
 	}
 
 	[Fact]
