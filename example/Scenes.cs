@@ -45,6 +45,7 @@ public static class Scenes
 
 	static void Game ()
 	{
+		Sprite[] flags = { new Sprite ("flagFR"), new Sprite ("flagEN"), new Sprite ("flagES"), new Sprite ("flagDE") };
 		GameObject camera = Obj ("EMPTYCAMERA", null);
 		camera.transform.position = new Vector3 (6, 1.2f, -10);
 		GameObject mainCamera = Anim ("Main Camera", camera);
@@ -60,7 +61,7 @@ public static class Scenes
 		ui.coche = new Sprite ("coche");
 		ui.prixpub = new Sprite ("prixpub10000");
 		ui.bulleCloseRed = new Sprite ("bulleCloseRed");
-		ui.langues = Flags ();
+		ui.langues = flags;
 		Obj ("Xcashsave", null, "cashsave").AddComponent<cashsave> ();
 		foreach (string sound in new[] { "SONtap", "SONcoin", "SONboom", "SONwater" })
 			Obj (sound, null).AddComponent<AudioSource> ();
@@ -154,14 +155,13 @@ public static class Scenes
 		best.AddComponent<BestScoreRefreshUi> ()._texte = "BEST ";
 		GameObject flag = Obj ("flag", null);
 		flag.AddComponent<Image> ();
-		flag.AddComponent<RefreshLangueSprite> ().langues = Flags ();
+		flag.AddComponent<RefreshLangueSprite> ().langues = flags;
 		Translated ("TextPlay", null, "JOUER", "PLAY", "JUGAR", "SPIELEN");
 		Obj ("gift", null).AddComponent<Image> ().sprite = new Sprite ("gift");
 		Label ("TextGift", Anim ("msgGift", null), "");
 		foreach (string message in new[] { "msgSkipped", "msgFailed", "msgNeedCoins", "msgPurchaseMade", "hardmodeFlyer" })
 			Anim (message, null);
 		Obj ("fondChoixLangue", null).AddComponent<Image> ().sprite = new Sprite ("fondChoixLangue");
-		Sprite[] flags = Flags ();
 		string[] languages = { "ButtonFr", "ButtonEn", "ButtonEs", "ButtonAl" };
 		for (int i = 0; i < 4; i++) Obj (languages[i], null).AddComponent<Image> ().sprite = flags[i];
 
@@ -284,11 +284,6 @@ public static class Scenes
 		Anim ("Titre", panel);
 		Anim ("ButtonExit", panel);
 		return panel;
-	}
-
-	static Sprite[] Flags ()
-	{
-		return new[] { new Sprite ("flagFR"), new Sprite ("flagEN"), new Sprite ("flagES"), new Sprite ("flagDE") };
 	}
 
 	static Text Translated (string name, GameObject parent, string fr, string en, string es, string de)
