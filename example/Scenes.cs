@@ -22,7 +22,7 @@ public static class Scenes
 		Host.AddScene ("info", Info);
 		Host.AddScene ("main menu", Game);
 		// The project's ad settings: Unity Ads in test mode.
-		Advertisement.Initialize ("1034157", true);
+		Advertisement.Initialize ("example", true);
 	}
 
 	static void SplashStudioImage ()

@@ -19,8 +19,8 @@ public class JobTests
 		Host.Wait (3f);
 		Assert.Contains ("canvases: \n", Host.Show ());
 		Time.timeScale = 2f;
-		Host.Send ("XSCRIPTBUTTONS", "EXIT_LVL");
-		Assert.Equal ("main menu", Application.loadedLevelName);
+		Host.Send ("SCRIPTBUTTONS", "INFOS");
+		Assert.Contains ("scene info, time", Host.Show ());
 		Assert.Equal (1f, Time.timeScale);
 		Assert.Empty (Host.errors);
 	}
