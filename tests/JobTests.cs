@@ -152,7 +152,6 @@ public class JobTests
 		Host.Collide ("water", "Player1");
 		Host.Wait (0.5f);
 		Host.Send ("SCRIPTBUTTONS", "RUN");
-		Host.Frame ();
 		Assert.Contains ("canvases: Canvas\n", Host.Show ());
 		Assert.Null (GameObject.Find ("ButtonPlay"));
 		Host.Tap ();
@@ -161,7 +160,6 @@ public class JobTests
 		Host.Collide ("water", "Player1");
 		Host.Wait (0.5f);
 		Host.Send ("SCRIPTBUTTONS", "EXIT_LVL");
-		Host.Frame ();
 		Assert.Contains ("canvases: \n", Host.Show ());
 		Assert.NotNull (GameObject.Find ("ButtonPlay"));
 		Game.Play ();
@@ -169,7 +167,6 @@ public class JobTests
 		Host.Wait (0.5f);
 		Host.Send ("SCRIPTBUTTONS", "INFOS");
 		Assert.Contains ("scene info", Host.Show ());
-		Host.Frame ();
 		Host.Send ("ButtonBack", "OnMouseDown");
 		Assert.Contains ("scene GAME", Host.Show ());
 		Assert.Empty (Host.errors);

@@ -170,7 +170,6 @@ public class RuleTests
 		Game.Play ();
 		Host.Wait (1f);
 		Host.Trigger ("deadzone", "Player1");
-		Host.Frame ();
 		Assert.Equal ("GAME", Application.loadedLevelName);
 		Assert.Equal (0f, Game.X ("Player1"));
 		Assert.Empty (Host.errors);
