@@ -99,7 +99,9 @@ public class JobTests
 		Assert.InRange (Game.Score, 45, 52);
 		Assert.True (first == null);
 		while (Game.Score < 50) Host.Frame ();
-		Assert.Contains ("BonusTxt=\"BONUS !\"", Host.Show ());
+		seen = Host.Show ();
+		Assert.Contains ("BonusTxt=\"BONUS !\"", seen);
+		Assert.DoesNotContain ("cadreRouge=fondRedDisp", seen);
 	}
 
 	[Fact]

@@ -763,7 +763,7 @@ public void AIDE ()
 			fondBonus.SetActive (true);
 			if (FirstTime9)
 			{
-				tempAn6 = tempAc6;
+				tempAn6 = Time.time;
 				FirstTime9 = false;
 			}
 			tempAc6 = Time.time;
