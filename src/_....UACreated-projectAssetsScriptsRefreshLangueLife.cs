@@ -24,6 +24,7 @@ public class RefreshLangueLife : MonoBehaviour {
 
 				if(langue != "french"){
 					textLife=langues[0];
+					foreach(GameObject life in langues) life.SetActive(life==textLife);
 					langue="french";
 
 				}
@@ -34,6 +35,7 @@ public class RefreshLangueLife : MonoBehaviour {
 
 				if(langue != "english"){
 					textLife=langues[1];
+					foreach(GameObject life in langues) life.SetActive(life==textLife);
 					langue="english";
 
 				}
@@ -44,6 +46,7 @@ public class RefreshLangueLife : MonoBehaviour {
 
 				if(langue != "spanish"){
 					textLife=langues[2];
+					foreach(GameObject life in langues) life.SetActive(life==textLife);
 					langue="spanish";
 
 				}
@@ -54,6 +57,7 @@ public class RefreshLangueLife : MonoBehaviour {
 
 				if(langue != "german"){
 					textLife=langues[3];
+					foreach(GameObject life in langues) life.SetActive(life==textLife);
 					langue="german";
 
 				}

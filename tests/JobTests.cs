@@ -263,6 +263,13 @@ public class JobTests
 		Assert.Contains ("TextLife=\"Ma vie\"", seen);
 		Assert.DoesNotContain ("TextLife2", seen);
 		Assert.Contains ("ButtonLanvodex=lanvodexApp", seen);
+		Host.Send ("XSCRIPTBUTTONS", "OPTIONS");
+		Host.Send ("XSCRIPTBUTTONS", "LANGUE");
+		Host.Frame ();
+		seen = Host.Show ();
+		Assert.Contains ("TextLife2=\"My life\"", seen);
+		Assert.DoesNotContain ("TextLife=", seen);
+		Host.Send ("XSCRIPTBUTTONS", "EXIT_OPTIONS");
 		Host.Send ("XSCRIPTBUTTONS", "EXIT_LIFE");
 		Host.Send ("XSCRIPTBUTTONS", "EXIT_INFO");
 		Host.Send ("XSCRIPTBUTTONS", "WTF");
