@@ -254,7 +254,7 @@ public static class Scenes
 			coin.transform.localPosition = new Vector3 (8 + 2 * i, 3, 0);
 			coin.AddComponent<Collider2D> ();
 			coin.AddComponent<Coin> ();
-			Anim ("shadow" + i, pack).AddComponent<shadowTargetDestrpy> ().target = coin;
+			Anim ("shadow" + i, pack).AddComponent<shadowTargetDestroy> ().target = coin;
 		}
 		if (spike) {
 			GameObject pic = Anim ("pic", pack);

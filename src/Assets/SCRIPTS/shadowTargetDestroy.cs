@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class shadowTargetDestrpy : MonoBehaviour
+public class shadowTargetDestroy : MonoBehaviour
 {
     public GameObject target;
 	void Update () {
