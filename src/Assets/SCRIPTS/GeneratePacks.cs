@@ -24,7 +24,7 @@ public class GeneratePacks : MonoBehaviour {
 
 			Player.GetComponent<AutoMoveRight>().nbPacks++;
 
-			GameObject plateformdest=GameObject.FindGameObjectsWithTag("posPack")[Player.GetComponent<AutoMoveRight>().nbPacks-randomnb];
+			GameObject plateformdest=GameObject.FindGameObjectsWithTag("posPack")[Player.GetComponent<AutoMoveRight>().nbPacks-1];
 
 			Debug.Log("randomnb"+randomnb);
 
