@@ -19,7 +19,7 @@ public class GenerateRANDOMmountainsSecondPlan : MonoBehaviour {
 			var posX = Player.transform.position.x +30;
 
 			if (other.tag == "Player") {
-				Instantiate (Moutains [Random.Range(0, Moutains.Length -1)], new Vector3 (posX, 0, 15), Quaternion.identity);
+				Instantiate (Moutains [Random.Range(0, Moutains.Length)], new Vector3 (posX, 0, 15), Quaternion.identity);
 				hasIntancied = true;
 			}
 		}

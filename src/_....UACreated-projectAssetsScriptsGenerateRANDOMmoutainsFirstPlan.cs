@@ -24,7 +24,7 @@ public class GenerateRANDOMmoutainsFirstPlan : MonoBehaviour {
 			
 			if (other.tag == "Player") {
 
-				Instantiate (Moutains [Random.Range(0, Moutains.Length-1)],new Vector3(posX,0,11), Quaternion.identity);
+				Instantiate (Moutains [Random.Range(0, Moutains.Length)],new Vector3(posX,0,11), Quaternion.identity);
 				hasIntancied = true;
 			}
 		}

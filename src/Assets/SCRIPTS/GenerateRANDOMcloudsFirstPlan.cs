@@ -23,7 +23,7 @@ public class GenerateRANDOMcloudsFirstPlan : MonoBehaviour {
 		
 			if (other.tag == "Player") {
 			
-					Instantiate (clouds [Random.Range (0, clouds.Length - 1)], new Vector3 (posX, Random.Range (2, 10), 10), Quaternion.identity);
+					Instantiate (clouds [Random.Range (0, clouds.Length)], new Vector3 (posX, Random.Range (2, 10), 10), Quaternion.identity);
 
 					hasIntancied = true;
 

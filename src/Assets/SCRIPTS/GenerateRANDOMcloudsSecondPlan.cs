@@ -21,7 +21,7 @@ public class GenerateRANDOMcloudsSecondPlan : MonoBehaviour {
 			
 			if (other.tag == "Player") {
 					
-				Instantiate (clouds [Random.Range (0, clouds.Length - 1)], new Vector3 (posX, Random.Range (2, 10), 11.5f), Quaternion.identity);
+				Instantiate (clouds [Random.Range (0, clouds.Length)], new Vector3 (posX, Random.Range (2, 10), 11.5f), Quaternion.identity);
 					
 				hasIntancied = true;
 					
