@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.UI;
 
 public class scoreRefresh : MonoBehaviour
 {
@@ -15,6 +14,6 @@ public class scoreRefresh : MonoBehaviour
 		// Update is called once per frame
 		void Update ()
 		{
-				instructions.text = string.Concat (string.Empty, GameObject.Find ("SCRIPTBUTTONS").GetComponent<score> ().progression);
+				instructions.text = GameObject.Find ("SCRIPTBUTTONS").GetComponent<score> ().progression.ToString ();
 		}
 }
