@@ -22,7 +22,7 @@ public class Coin : MonoBehaviour {
 
 			//SAVE LE CASH
 			PlaySonCoin();
-			GameObject.FindGameObjectWithTag("cashsave").gameObject.GetComponent<cashsave>().cash+=1;
+			GameObject.FindGameObjectWithTag("cashsave").GetComponent<cashsave>().cash+=1;
 			GameObject.Find ("Player1").GetComponent<AutoMoveRight>().coinsGot+=1;
 
 			gameObject.GetComponent<Animator>().Play("coinDisp");

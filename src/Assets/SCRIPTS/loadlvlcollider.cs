@@ -37,8 +37,8 @@ public class loadlvlcollider : MonoBehaviour {
 		if(touché==true){
 
 			player.GetComponent<AutoMoveRight>().start=false;
-			player.gameObject.GetComponent<Rigidbody2D>().isKinematic=true;
-			player.gameObject.GetComponent<AutoMoveRight>().noLose=false;
+			player.GetComponent<Rigidbody2D>().isKinematic=true;
+			player.GetComponent<AutoMoveRight>().noLose=false;
 
 			tempsAct=Time.time;
 		

@@ -6,7 +6,7 @@ public class scorecsh : MonoBehaviour {
 	public GUISkin LabelSkin;
 	
 	void Update () {
-		coins =GameObject.FindGameObjectWithTag("cashsave").gameObject.GetComponent<cashsave>().cash;
+		coins =GameObject.FindGameObjectWithTag("cashsave").GetComponent<cashsave>().cash;
 	}
 
 	
