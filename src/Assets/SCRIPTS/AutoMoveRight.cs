@@ -25,7 +25,7 @@ public class AutoMoveRight : MonoBehaviour {
 
 	private float tempsAct2;
 	private float tempsAn2;
-	private GameObject Camera;
+	private GameObject scriptButtons;
 
 	private AudioSource sonSaut;
 	
@@ -48,7 +48,7 @@ public class AutoMoveRight : MonoBehaviour {
 	}
 
 	void Start () {
-		Camera=GameObject.Find("SCRIPTBUTTONS");
+		scriptButtons=GameObject.Find("SCRIPTBUTTONS");
 
 		sonSaut=GetComponent<AudioSource> ();
 
@@ -101,7 +101,7 @@ public class AutoMoveRight : MonoBehaviour {
 				
 				tempsAn=tempsAct;
 
-				Camera.GetComponent<score>().progression=Camera.GetComponent<score>().progression+1;
+				scriptButtons.GetComponent<score>().progression=scriptButtons.GetComponent<score>().progression+1;
 			
 			} 
 

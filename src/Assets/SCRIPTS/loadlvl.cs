@@ -3,20 +3,20 @@ using UnityEngine;
 public class loadlvl : MonoBehaviour {
 
 	public string _lvlname;
-	private GameObject Canvas;
+	private GameObject canvasLoading;
 
 	// Use this for initialization
 	void Start () {
 
-		Canvas=GameObject.Find ("CanvasLoading");
+		canvasLoading=GameObject.Find ("CanvasLoading");
 
-		Canvas.SetActive (false);
+		canvasLoading.SetActive (false);
 	
 	}
 
 	void OnMouseDown(){
 
-		Canvas.SetActive (true);
+		canvasLoading.SetActive (true);
 
 		Application.LoadLevel (_lvlname);
 
