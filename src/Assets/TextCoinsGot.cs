@@ -6,13 +6,13 @@ public class TextCoinsGot : MonoBehaviour
   
 	private int coins;
 
-	private Text instructions;
+	private Text txt;
 
 	// Use this for initialization
 
 	void Start()
 	{
-		instructions = GetComponent<Text>();
+		txt = GetComponent<Text>();
 	}
 
 	// Update is called once per frame
@@ -20,6 +20,6 @@ public class TextCoinsGot : MonoBehaviour
 	void Update()
 	{
 		coins = GameObject.Find ("Player1").GetComponent<AutoMoveRight> ().coinsGot;
-		instructions.text = "+ " + coins;
+		txt.text = "+ " + coins;
 	}
 }

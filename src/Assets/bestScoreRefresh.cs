@@ -4,18 +4,18 @@ using UnityEngine.UI;
 public class bestScoreRefresh : MonoBehaviour
 {
 	private int score;
-	private Text instructions;
+	private Text txt;
 
 	public string _texte;
 	// Use this for initialization
 	void Start()
 	{
-		instructions = GetComponent<Text>();
+		txt = GetComponent<Text>();
 	}
 
 	// Update is called once per frame
 	void Update()
 	{
-		instructions.text = _texte + GameObject.Find ("CanvasRun").GetComponent<bestscorelose> ().bestscore;
+		txt.text = _texte + GameObject.Find ("CanvasRun").GetComponent<bestscorelose> ().bestscore;
 	}
 }

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class BestScoreRefreshUi : MonoBehaviour {
 
-	private Text instructions;
+	private Text txt;
 
 	public string _texte;
 
@@ -11,7 +11,7 @@ public class BestScoreRefreshUi : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		instructions = GetComponent<Text>();
+		txt = GetComponent<Text>();
 
 		if(!PlayerPrefs.HasKey("BestScore")){
 			bestscore=0;
@@ -23,7 +23,7 @@ public class BestScoreRefreshUi : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		instructions.text = _texte + bestscore;
+		txt.text = _texte + bestscore;
 	
 	}
 }

@@ -5,12 +5,12 @@ public class CoinsRefresh : MonoBehaviour {
 
 	private int coins;
 
-	private Text instructions;
+	private Text txt;
 	
 
 	// Use this for initialization
 	void Start () {
-		instructions = GetComponent<Text>();
+		txt = GetComponent<Text>();
 		
 	}
 	
@@ -19,7 +19,7 @@ public class CoinsRefresh : MonoBehaviour {
 
 		coins=PlayerPrefs.GetInt("Cash");
 
-		instructions.text = "X "+ coins;
+		txt.text = "X "+ coins;
 	
 	}
 }

@@ -4,16 +4,16 @@ using UnityEngine.UI;
 public class scoreRefresh : MonoBehaviour
 {
 	int score;
-	Text instructions;
+	Text txt;
 
 		void Start ()
 		{
-				instructions = this.GetComponent<Text> ();
+				txt = this.GetComponent<Text> ();
 		}
 		
 		// Update is called once per frame
 		void Update ()
 		{
-				instructions.text = GameObject.Find ("SCRIPTBUTTONS").GetComponent<score> ().progression.ToString ();
+				txt.text = GameObject.Find ("SCRIPTBUTTONS").GetComponent<score> ().progression.ToString ();
 		}
 }
